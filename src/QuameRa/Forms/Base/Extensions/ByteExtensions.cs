@@ -1,0 +1,41 @@
+/*
+ * Decodes an image from a byte array, returning null for a null or empty array and for any data
+ * that Image.FromStream cannot decode.
+ */
+using System;
+using System.Drawing;
+using System.IO;
+
+namespace QuameRa.Forms.Base.Extensions
+{
+    public static class ByteExtensions
+    {
+        /// <summary>
+        /// Converte Byte para Imagem
+        /// </summary>
+        public static Image ToImage(this byte[] b)
+        {
+            if (b == null || b.Length == 0)
+            {
+                return null;
+            }
+            try
+            {
+                Image img;
+                using (var memoryStream = new MemoryStream())
+                {
+                    memoryStream.Write(b, 0, b.Length);
+                    // The stream must be rewound after writing, or FromStream would start reading
+                    // at the end and fail.
+                    memoryStream.Position = 0;
+                    img = Image.FromStream(memoryStream);
+                }
+                return img;
+            }
+            catch
+            {
+                return null;
+            }
+        }
+    }
+}
