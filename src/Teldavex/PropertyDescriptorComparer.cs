@@ -1,6 +1,7 @@
 /*
  * Comparer keyed on a component property descriptor; the one-argument constructor defaults to
- * descending order, and the property's type goes to the base comparer.
+ * descending order, and the property's type goes to the base comparer, which compares the
+ * property's values.
  */
 using System.ComponentModel;
 
@@ -20,5 +21,7 @@ namespace Teldavex {
 			this.Prop = Prop;
 			this.Descending = Descending;
 		}
+
+		protected override object GetValue (object o) => Prop.GetValue (o);
 	}
 }

@@ -67,7 +67,7 @@ namespace WooManager.Produtos
 
         private void button1_Click(object sender, EventArgs e)
         {
-            Service.WooCommerceService.CacheProdutos.Clear();
+            Service.WooCommerceService.LimparCacheProdutos();
             timerFilter.Enabled = false;
             timerFilter.Enabled = true;
         }

@@ -34,10 +34,14 @@ namespace WooManager.Service
 
         public void LoadCache()
         {
+            if (File.Exists(FilePath))
+                JsonConvert.PopulateObject(File.ReadAllText(FilePath), this, new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace });
         }
 
         public void SaveCache()
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
+            File.WriteAllText(FilePath, JsonConvert.SerializeObject(this));
         }
     }
 

@@ -189,7 +189,7 @@ namespace WooManager.Service
 
         public async Task<List<Product>> GetProducts(bool _filterId, bool _filterSKU, string _filter, int _page, string status)
         {
-            CacheProdutos cache = new CacheProdutos { Page = _page, Filter = _filter, filterId = _filterId, filterSKU = _filterSKU, PerPage = QuameRa.Forms.Base.Local.LocalConfig.Instancia.RegistrosPorPagina };
+            CacheProdutos cache = new CacheProdutos { Page = _page, Filter = _filter, filterId = _filterId, filterSKU = _filterSKU, Status = status, PerPage = QuameRa.Forms.Base.Local.LocalConfig.Instancia.RegistrosPorPagina };
             if (QuameRa.Forms.Base.Local.LocalConfig.Instancia.TempoDeCacheMinutos > 0 && CachesDeProdutos.Any(x => x.Key == cache.Key))
             {
                 var _cache = CachesDeProdutos.Where(x => x.Key == cache.Key).FirstOrDefault();
@@ -334,6 +334,12 @@ namespace WooManager.Service
             CacheCategorias = new Cache<ProductCategory>();
             CacheOrders = new Cache<Order>();
             CachesDeProdutos = new List<CacheProdutos>();
+        }
+
+        public static void LimparCacheProdutos()
+        {
+            CacheProdutos.Clear();
+            CachesDeProdutos.Clear();
         }
 
         public static void SaveCache()

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Forms;
-using Quamera.Common.Funcoes;
 using QuameRa.Common.Extensions;
 using QuameRa.Common.Funcoes;
 using QuameRa.Forms.Base.Controles;

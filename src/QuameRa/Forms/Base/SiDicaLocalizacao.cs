@@ -1,0 +1,10 @@
+namespace QuameRa.Forms.Base
+{
+    /// <summary>
+    /// Where FormHints places a hint beside its control.
+    /// </summary>
+    public enum SiDicaLocalizacao
+    {
+        Padrao
+    }
+}
