@@ -63,6 +63,13 @@ namespace WooManager
             };
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                timerLog.Dispose();
+            base.Dispose(disposing);
+        }
+
         private void AddButton(string text, Func<FormBaseTab> criarForm)
         {
             var button = new SiButton { Text = text, Name = "button" + panelBotoes.Controls.Count, Width = 140, Height = 38 };

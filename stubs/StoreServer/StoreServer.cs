@@ -210,7 +210,7 @@ namespace StoreServer
         {
             var images = (item["images"] as JArray)?.Children<JObject>().ToList() ?? new List<JObject>();
             if (item["image"] is JObject categoryImage) images.Add(categoryImage);
-            foreach (JObject image in images.Where(x => x["id"] == null || x["id"].Type == JTokenType.Null))
+            foreach (JObject image in images.Where(x => (int?)x["id"] is null or 0))
             {
                 string src = (string)image["src"];
                 byte[] data;

@@ -26,7 +26,7 @@ namespace WooManager.Produtos
             woo = new WooCommerceService(LocalConfig.Instancia.ApiUrl, LocalConfig.Instancia.ApiKey, LocalConfig.Instancia.ApiSecret, LocalConfig.Instancia.HeaderAuth, LocalConfig.Instancia.IgnoreSSL);
             InitializeComponent();
             PreencheOpcoes();
-            GetCategorias();
+            carregandoCategorias = GetCategorias();
             Id = id;
         }
         private void PreencheOpcoes()
@@ -42,6 +42,7 @@ namespace WooManager.Produtos
         private int? Id;
         private WooCommerceService woo;
         private List<ProductCategory> categorias;
+        private System.Threading.Tasks.Task carregandoCategorias;
         private void FormCadastroProduto_Load(object sender, EventArgs e)
         {
             if (Id > 0)
@@ -50,7 +51,7 @@ namespace WooManager.Produtos
             }
         }
 
-        private async void GetCategorias()
+        private async System.Threading.Tasks.Task GetCategorias()
         {
             categorias = await woo.GetAllCategories();
             checkedListBoxCategorias.Items.Clear();
@@ -69,6 +70,7 @@ namespace WooManager.Produtos
             try
             {
                 produto = await woo.GetProduct(id);
+                await carregandoCategorias;
                 SourceToScreen();
                 labelStatus.Text = "Product successfully loaded";
             }

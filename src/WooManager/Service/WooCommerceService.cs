@@ -108,12 +108,12 @@ namespace WooManager.Service
                 var result = await wc.Category.Update(category.id.Value, category);
 
             }
-            if (CacheCategorias.Lista.Any(x => x.id == category.id))
+            if (CacheCategorias.Lista != null && CacheCategorias.Lista.Any(x => x.id == category.id))
             {
                 CacheCategorias.Lista.Remove(CacheCategorias.Lista.Where(x => x.id == category.id).FirstOrDefault());
                 CacheCategorias.Lista.Add(category);
             }
-            CacheCategorias.Lista.Sort((a, b) => a.name.CompareTo(b.name));
+            CacheCategorias.Lista?.Sort((a, b) => a.name.CompareTo(b.name));
             return category;
         }
         #endregion
@@ -173,7 +173,7 @@ namespace WooManager.Service
                 var result = await wc.Order.Update(pedido.id.Value, pedido);
             }
 
-            if (CacheOrders.Lista.Any(x => x.id == pedido.id))
+            if (CacheOrders.Lista != null && CacheOrders.Lista.Any(x => x.id == pedido.id))
             {
                 CacheOrders.Lista.Remove(CacheOrders.Lista.Where(x => x.id == pedido.id).FirstOrDefault());
                 CacheOrders.Lista.Add(pedido);
