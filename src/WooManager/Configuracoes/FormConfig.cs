@@ -665,7 +665,6 @@ namespace WooManager.Configuracoes
             siTextBoxFtpUser.Caption = "Usuário FTP";
             siTextBoxFtpUser.CharType = WooManager.Enums.TextType.None;
             siTextBoxFtpUser.Description = "siTextBox1";
-            siTextBoxFtpUser.Enabled = false;
             siTextBoxFtpUser.FontCaption = new System.Drawing.Font("Trebuchet MS", 9.25F);
             siTextBoxFtpUser.Location = new System.Drawing.Point(8, 76);
             siTextBoxFtpUser.Name = "siTextBoxFtpUser";
@@ -682,7 +681,6 @@ namespace WooManager.Configuracoes
             siTextBoxFtpURL.Caption = "FTP URL Path";
             siTextBoxFtpURL.CharType = WooManager.Enums.TextType.None;
             siTextBoxFtpURL.Description = "siTextBox1";
-            siTextBoxFtpURL.Enabled = false;
             siTextBoxFtpURL.FontCaption = new System.Drawing.Font("Trebuchet MS", 9.25F);
             siTextBoxFtpURL.Location = new System.Drawing.Point(8, 168);
             siTextBoxFtpURL.Name = "siTextBoxFtpURL";
@@ -699,7 +697,6 @@ namespace WooManager.Configuracoes
             siTextBoxFtpSenha.Caption = "Senha FTP";
             siTextBoxFtpSenha.CharType = WooManager.Enums.TextType.None;
             siTextBoxFtpSenha.Description = "siTextBox1";
-            siTextBoxFtpSenha.Enabled = false;
             siTextBoxFtpSenha.FontCaption = new System.Drawing.Font("Trebuchet MS", 9.25F);
             siTextBoxFtpSenha.Location = new System.Drawing.Point(8, 121);
             siTextBoxFtpSenha.Name = "siTextBoxFtpSenha";
@@ -717,7 +714,6 @@ namespace WooManager.Configuracoes
             siTextBoxFtpHost.Caption = "FTP Host";
             siTextBoxFtpHost.CharType = WooManager.Enums.TextType.None;
             siTextBoxFtpHost.Description = "siTextBox1";
-            siTextBoxFtpHost.Enabled = false;
             siTextBoxFtpHost.FontCaption = new System.Drawing.Font("Trebuchet MS", 9.25F);
             siTextBoxFtpHost.Location = new System.Drawing.Point(8, 27);
             siTextBoxFtpHost.Name = "siTextBoxFtpHost";

@@ -74,8 +74,8 @@ namespace WooManager.Views
             siDataGridView1 = ListaViews.CreateGrid(
                 ListaViews.CreateImageColumn("Imagem"),
                 ListaViews.CreateColumn("Id", "ID"),
-                ListaViews.CreateColumn("Name", "Nome"),
-                ListaViews.CreateColumn("Ascendente", "Ascendente"));
+                ListaViews.CreateColumn("Name", "Nome", true),
+                ListaViews.CreateColumn("Ascendente", "Ascendente", true));
             bindingSource1 = new BindingSource();
             circularProgressBar1 = ListaViews.CreateProgress();
             labelStatus = new Label { Name = "labelStatus", Dock = DockStyle.Bottom, Height = 29, Text = "Status" };

@@ -49,7 +49,7 @@ namespace WooManager.Views
         {
             siDataGridView1 = ListaViews.CreateGrid(
                 ListaViews.CreateColumn("Id", "ID"),
-                ListaViews.CreateColumn("Name", "Nome"),
+                ListaViews.CreateColumn("Name", "Nome", true),
                 ListaViews.CreateColumn("Status", "Status"));
             bindingSource1 = new BindingSource();
             circularProgressBar1 = ListaViews.CreateProgress();

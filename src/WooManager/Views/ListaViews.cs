@@ -36,9 +36,9 @@ namespace WooManager.Views
             return grid;
         }
 
-        public static DataGridViewColumn CreateColumn(string property, string header)
+        public static DataGridViewColumn CreateColumn(string property, string header, bool fill = false)
         {
-            return new DataGridViewTextBoxColumn { DataPropertyName = property, HeaderText = header, Name = "Column" + property, AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells };
+            return new DataGridViewTextBoxColumn { DataPropertyName = property, HeaderText = header, Name = "Column" + property, Width = 120, AutoSizeMode = fill ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None };
         }
 
         public static DataGridViewColumn CreateImageColumn(string property)
