@@ -29,7 +29,7 @@ namespace QuameRa.Forms.Base.Controles
       }
       public void SetBackGroundColor()
       {
-         if (Enabled)
+         if (!Enabled)
             BackColor = SiTheme.TemaAtual.WarningCreamColor;
          else if (Obrigatorio)
             BackColor = SiTheme.TemaAtual.SucessCreamColor;
@@ -60,7 +60,7 @@ namespace QuameRa.Forms.Base.Controles
       }
       private void SiDateTimePicker_Enter(object sender, EventArgs e)
       {
-         if (Enabled)
+         if (!Enabled)
             BackColor = SiTheme.TemaAtual.WarningColor;
          else
             BackColor = SiTheme.TemaAtual.PrimaryCreamColor;
