@@ -35,7 +35,7 @@ namespace WooManager.Tests
         public async Task GravarCategoryUploadsItsImageAndGravarPedidoAddsThenUpdates()
         {
             var woo = Store.Service();
-            string png = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            string png = Path.Combine(Store.Data, Guid.NewGuid() + ".png");
             new Bitmap(8, 8).Save(png);
             var category = await woo.GravarCategory(new ProductCategory { name = "Nova", image = new ProductCategoryImage { src = png } });
             Assert.True(category.id > 0);

@@ -93,7 +93,7 @@ namespace WooManager.Tests
                     var store = Process.Start(new ProcessStartInfo("mono", $"{root}/stubs/StoreServer/bin/Debug/net48/StoreServer.exe --port {Port} --ftp-dir {Data}/ftp --ftp-path /uploads --media {Data}/media") { UseShellExecute = false, RedirectStandardOutput = true });
                     var ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"-m pyftpdlib -i 127.0.0.1 -p {FtpPort} -w -d {Data}/ftp -u woo -P woo") { UseShellExecute = false, RedirectStandardError = true });
                     ftp.BeginErrorReadLine();
-                    AppDomain.CurrentDomain.ProcessExit += (s, e) => { store.Kill(); ftp.Kill(); };
+                    AppDomain.CurrentDomain.ProcessExit += (s, e) => { store.Kill(); ftp.Kill(); Directory.Delete(Data, true); };
                     WaitPort(Port);
                     WaitPort(FtpPort);
                     started = true;
