@@ -11,6 +11,7 @@ namespace WooManager
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, "WooManager", MessageBoxButtons.OK, MessageBoxIcon.Error);
             WooCommerceService.LoadCache();
             Application.Run(new Form1());
         }
