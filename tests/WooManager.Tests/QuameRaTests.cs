@@ -182,7 +182,7 @@ namespace WooManager.Tests
         }
 
         [Fact]
-        public void SiFileInputLoadsFromFileUrlAndDropAndClears()
+        public void SiFileInputLoadsFromFileUrlAndDropSavesAndClears()
         {
             string file = Path.Combine(Store.Data, "nota.txt");
             File.WriteAllText(file, "conteúdo");
@@ -220,6 +220,20 @@ namespace WooManager.Tests
             {
                 Assert.Equal(File.ReadAllBytes(Path.Combine(Store.Data, "media", "caneca.png")), input.FileData);
                 Assert.Equal(Store.Url + "/media/caneca.png", input.Info.FullName);
+                string saved = Path.Combine(Store.Data, "salvo.png");
+                using (var boxes = new MessageBoxes(f =>
+                {
+                    if (f.Text == "Save As" && f.Visible)
+                    {
+                        f.Controls.OfType<ComboBox>().Single(c => c.Text == "caneca.png").Text = saved;
+                        Ui.Click(f.Controls.OfType<Button>().Single(b => b.Text == "Save"));
+                    }
+                }))
+                {
+                    Call(input, "siButtonSave_Click", null, EventArgs.Empty);
+                    Assert.Contains(boxes.Texts, t => t.Contains("Salvar Arquivo"));
+                }
+                Assert.Equal(input.FileData, File.ReadAllBytes(saved));
                 input.FindForm().Dispose();
             });
         }
@@ -236,6 +250,7 @@ namespace WooManager.Tests
                 return p;
             });
             var events = new List<string>();
+            var boxes = Ui.Run(() => new MessageBoxes());
             Ui.Run(() =>
             {
                 pic.ImageChanged += (s, e) => events.Add("changed");
@@ -245,9 +260,11 @@ namespace WooManager.Tests
                 pic.Imagem = image;
                 Call(pic, "buttonEditar_Click", null, EventArgs.Empty);
             });
-            Ui.WaitFor(() => events.Count == 2);
+            Ui.WaitFor(() => events.Count == 2 || boxes.Texts.Any());
             Ui.Run(() =>
             {
+                boxes.Dispose();
+                Assert.Empty(boxes.Texts);
                 Assert.Equal(Color.White.ToArgb(), ((Bitmap)pic.Imagem).GetPixel(1, 1).ToArgb());
                 pic.buttonDel_Click(null, EventArgs.Empty);
                 Assert.Null(pic.Imagem);
