@@ -292,6 +292,44 @@ namespace WooManager.Tests
             });
         }
 
+        [Fact]
+        public void RichTextBoxExtendedButtonsActOnTheSelection()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = new Form())
+                {
+                    var editor = new QuameRa.RichTextBoxExtended { Dock = DockStyle.Fill, ShowStrikeout = false, ShowToolBarText = true };
+                    form.Controls.Add(editor);
+                    form.Show();
+                    void Press(string caption) => typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor.Toolbar,
+                        new object[] { new ToolBarButtonClickEventArgs(editor.Toolbar.Buttons.Cast<ToolBarButton>().Single(b => b.Text == caption)) });
+
+                    Assert.False(editor.Toolbar.Buttons.Cast<ToolBarButton>().Single(b => b.ToolTipText == "Tachado").Visible);
+                    editor.Text = "uma frase";
+                    editor.RichTextBox.Select(0, 3);
+                    Press("Negrito");
+                    Press("Sublinhado");
+                    Assert.Equal(FontStyle.Bold | FontStyle.Underline, editor.RichTextBox.SelectionFont.Style);
+                    Press("Negrito");
+                    Assert.Equal(FontStyle.Underline, editor.RichTextBox.SelectionFont.Style);
+                    Press("Centro");
+                    Assert.Equal(HorizontalAlignment.Center, editor.RichTextBox.SelectionAlignment);
+                    Press("Direita");
+                    Assert.Equal(HorizontalAlignment.Right, editor.RichTextBox.SelectionAlignment);
+
+                    editor.RichTextBox.Select(4, 5);
+                    Press("Recortar");
+                    Assert.Equal("uma ", editor.Text);
+                    editor.RichTextBox.Select(0, 0);
+                    Press("Colar");
+                    Assert.Equal("frase", editor.Text.Substring(0, 5));
+                    editor.ReadOnly = true;
+                    Assert.True(editor.RichTextBox.ReadOnly);
+                }
+            });
+        }
+
         public class Pessoa
         {
             public string Name { get; set; }
