@@ -234,6 +234,28 @@ namespace WooManager.Tests
                     Assert.Contains(boxes.Texts, t => t.Contains("Salvar Arquivo"));
                 }
                 Assert.Equal(input.FileData, File.ReadAllBytes(saved));
+            });
+
+            File.WriteAllBytes(Path.Combine(Store.Data, "media", "grande.bin"), new byte[64 << 20]);
+            var cancelled = Ui.Run(() => new MessageBoxes(f =>
+            {
+                if (f is FormInput dialog && dialog.Visible)
+                {
+                    dialog.Input = Store.Url + "/media/grande.bin";
+                    Ui.Click(dialog.siButton1);
+                }
+            }));
+            Ui.Run(() =>
+            {
+                Call(input, "siButtonURL_Click", null, EventArgs.Empty);
+                Call(input, "siButtonCancelDownload_Click", null, EventArgs.Empty);
+            });
+            Ui.WaitFor(() => cancelled.Texts.Any(), 60000);
+            Ui.Run(() =>
+            {
+                cancelled.Dispose();
+                Assert.Contains("Cancelado", cancelled.Texts.Single());
+                Assert.Null(input.FileData);
                 input.FindForm().Dispose();
             });
         }
