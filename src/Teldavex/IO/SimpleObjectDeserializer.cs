@@ -5,7 +5,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 
 namespace Teldavex.IO
 {
@@ -53,13 +52,13 @@ namespace Teldavex.IO
 				{
 					Type t = Type.GetType (r.ReadString (), true);
 					object o = Activator.CreateInstance (t, true);
+					var members = t.GetFieldsAndProperties ().ToList ();
 					int count = r.ReadInt32 ();
 					for (int i = 0; i < count; i++)
 					{
 						string name = r.ReadString ();
 						object value = Read (r);
-						MemberInfo m = t.GetFieldsAndProperties ().First (x => x.Name == name);
-						m.SetValue (o, value);
+						members.First (x => x.Name == name).SetValue (o, value);
 					}
 					return o;
 				}
