@@ -250,7 +250,7 @@ namespace WooManager.Tests
                 Call(input, "siButtonURL_Click", null, EventArgs.Empty);
                 Call(input, "siButtonCancelDownload_Click", null, EventArgs.Empty);
             });
-            Ui.WaitFor(() => cancelled.Texts.Any(), 60000);
+            Ui.WaitFor(() => cancelled.Texts.Any() && !Ui.Field<Control>(input, "progressBar1").Visible, 60000);
             Ui.Run(() =>
             {
                 cancelled.Dispose();
