@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds and starts WooManager with what it needs from stubs/: the stand-in store on
 # 127.0.0.1:$STORE_PORT, Debian's pyftpdlib as FTP server (127.0.0.1:$FTP_PORT, user woo, password
-# woo) writing into the folder the store serves at /uploads, stubs/bin on PATH (mspaint, xdg-open),
+# woo) writing into the folder the store serves at /uploads, stubs/bin on PATH (mspaint),
 # and Xvfb when there is no display.
 set -e
 cd "$(dirname "$0")"
