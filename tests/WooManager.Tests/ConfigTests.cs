@@ -21,7 +21,6 @@ namespace WooManager.Tests
             return form;
         }
 
-        private static string Status(FormConfig form) => Ui.Field<Label>(form, "labelStatus").Text;
 
         [Fact]
         public void GravarSavesEveryFieldEncryptedAndARestartShowsThem()
@@ -35,7 +34,7 @@ namespace WooManager.Tests
                     Ui.Field<SiCheckBox>(form, "siCheckBoxAbrirEmAbas").Checked = false;
                     Ui.Field<SiNumericUpDown>(form, "siNumericUpDownPorPag").Value = 20;
                     Ui.Click(Ui.Field<SiButton>(form, "siButtonGravar"));
-                    Assert.Equal("The settings have been saved successfully!", Status(form));
+                    Assert.Equal("The settings have been saved successfully!", Ui.Status(form));
                 }
             });
             try
@@ -80,7 +79,7 @@ namespace WooManager.Tests
             Ui.WaitFor(() => !Ui.Field<Label>(form, "labelConnecting").Visible);
             Ui.Run(() =>
             {
-                Assert.StartsWith(expected, Status(form));
+                Assert.StartsWith(expected, Ui.Status(form));
                 Assert.Equal(Store.Url, Ui.Field<SiTextBox>(form, "siTextBoxURL").Text);
                 form.Dispose();
             });
@@ -100,7 +99,7 @@ namespace WooManager.Tests
                 {
                     Ui.Click(Ui.Field<SiButton>(form, "siButton1"));
                     Assert.False(File.Exists(image));
-                    Assert.Equal("Cache cleared successfully", Status(form));
+                    Assert.Equal("Cache cleared successfully", Ui.Status(form));
                     Ui.Click(Ui.Field<SiButton>(form, "siButton2"));
                     Assert.False(WooCommerceService.CacheCategorias.TemCache);
                 }

@@ -21,27 +21,20 @@ namespace WooManager.Tests
 
         private static List<ProdutoViewModel> Listed(FormListaProdutos form) => Ui.Field<ListaProdutosViewModel>(form, "model").Produtos;
 
-        private static string Status(Form form) => Ui.Field<Label>(form, "labelStatus").Text;
-
-        private static void WaitStatus(Form form, string previous)
-        {
-            Ui.WaitFor(() => Status(form) != previous && !Ui.Field<Control>(form, "circularProgressBar1").Visible);
-        }
-
         private static void Select(FormListaProdutos form, Action change)
         {
             string previous = Ui.Run(() => { Ui.Field<Label>(form, "labelStatus").Text = "…"; change(); return "…"; });
-            WaitStatus(form, previous);
+            Ui.WaitStatus(form, previous);
         }
 
         [Fact]
         public void ListFiltersByNameSkuIdStatusAndPage()
         {
             var form = Ui.Run(() => { var f = new FormListaProdutos(); f.Show(); return f; });
-            WaitStatus(form, "Status");
+            Ui.WaitStatus(form, "Status");
             Ui.Run(() =>
             {
-                Assert.Equal("2 Produtos", Status(form));
+                Assert.Equal("2 Produtos", Ui.Status(form));
                 Assert.Equal(2, Ui.Field<SiDataGridView>(form, "siDataGridView1").Rows.Count);
             });
             Ui.WaitFor(() => Listed(form).Any(p => p.Imagem?.Width == 64));
@@ -93,8 +86,8 @@ namespace WooManager.Tests
             try
             {
                 var form = Ui.Run(() => { var f = new FormListaProdutos(); f.Show(); return f; });
-                WaitStatus(form, "Status");
-                Ui.Run(() => Assert.Equal("Error: 401 Unauthorized: Consumer secret is invalid.", Status(form)));
+                Ui.WaitStatus(form, "Status");
+                Ui.Run(() => Assert.Equal("Error: 401 Unauthorized: Consumer secret is invalid.", Ui.Status(form)));
                 Ui.Run(() => form.Dispose());
             }
             finally
@@ -108,7 +101,7 @@ namespace WooManager.Tests
         {
             var main = Ui.Run(() => { var f = new Form1(); f.Show(); return f; });
             var lista = Ui.Run(() => { var f = new FormListaProdutos(); main.AbrirForm(f); return f; });
-            WaitStatus(lista, "Status");
+            Ui.WaitStatus(lista, "Status");
             Ui.Run(() =>
             {
                 var tabs = Ui.Field<TabControl>(main, "tabControl1");
@@ -121,7 +114,7 @@ namespace WooManager.Tests
                 Assert.Equal(3, tabs.TabPages.Count);
             });
             var editor = Ui.Run(() => (FormCadastroProduto)Ui.Field<TabControl>(main, "tabControl1").TabPages[2].Controls[0]);
-            Ui.WaitFor(() => Status(editor) == "Product successfully loaded");
+            Ui.WaitFor(() => Ui.Status(editor) == "Product successfully loaded");
             Ui.Run(() =>
             {
                 Assert.Equal(Listed(lista)[0].Id.ToString(), Ui.Field<SiTextBox>(editor, "campoId").Text);
@@ -134,15 +127,15 @@ namespace WooManager.Tests
             var form = Ui.Run(() => { var f = new FormCadastroProduto(id); f.Show(); return f; });
             Ui.WaitFor(() => Ui.Field<CheckedListBox>(form, "checkedListBoxCategorias").Items.Count >= 3);
             if (id.HasValue)
-                Ui.WaitFor(() => Status(form) == "Product successfully loaded" && Ui.Field<FlowLayoutPanel>(form, "flowLayoutPanelImagens").Controls.Cast<SiPictureBox>().All(p => p.Imagem != null));
+                Ui.WaitFor(() => Ui.Status(form) == "Product successfully loaded" && Ui.Field<FlowLayoutPanel>(form, "flowLayoutPanelImagens").Controls.Cast<SiPictureBox>().All(p => p.Imagem != null));
             return form;
         }
 
         private static void Gravar(FormCadastroProduto form, string expected)
         {
             Ui.Run(() => Ui.Click(Ui.Field<SiButton>(form, "siButtonGravar")));
-            Ui.WaitFor(() => Status(form) != "Waiting...");
-            Assert.Equal(expected, Ui.Run(() => Status(form)));
+            Ui.WaitFor(() => Ui.Status(form) != "Waiting...");
+            Assert.Equal(expected, Ui.Run(() => Ui.Status(form)));
         }
 
         [Fact]

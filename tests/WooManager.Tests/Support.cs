@@ -64,6 +64,15 @@ namespace WooManager.Tests
             throw new MissingFieldException(o.GetType().Name, name);
         }
 
+        /// <summary>The text of the form's status label.</summary>
+        public static string Status(Control form) => Field<Label>(form, "labelStatus").Text;
+
+        /// <summary>Waits until the status label leaves <paramref name="previous"/> and the progress ring is hidden.</summary>
+        public static void WaitStatus(Control form, string previous)
+        {
+            WaitFor(() => Status(form) != previous && !Field<Control>(form, "circularProgressBar1").Visible);
+        }
+
         /// <summary>Raises the control's Click as a mouse click would, visible or not.</summary>
         public static void Click(Control c)
         {

@@ -15,7 +15,7 @@ namespace WooManager.Tests
         private static T Open<T>() where T : Form, new()
         {
             var form = Ui.Run(() => { var f = new T(); f.Show(); return f; });
-            Ui.WaitFor(() => Ui.Field<Label>(form, "labelStatus").Text != "Status" && !Ui.Field<Control>(form, "circularProgressBar1").Visible);
+            Ui.WaitStatus(form, "Status");
             return form;
         }
 
@@ -26,13 +26,13 @@ namespace WooManager.Tests
             var categorias = Ui.Run(() => Ui.Field<ListaCategoriaViewModel>(form, "model").Categorias);
             Ui.Run(() =>
             {
-                Assert.Equal(categorias.Count + " Categorias", Ui.Field<Label>(form, "labelStatus").Text);
+                Assert.Equal(categorias.Count + " Categorias", Ui.Status(form));
                 Assert.Equal("Roupas", categorias.Single(c => c.Name == "Camisetas").Ascendente);
                 Assert.Equal(categorias.Count, Ui.Field<SiDataGridView>(form, "siDataGridView1").Rows.Count);
                 Ui.Field<Label>(form, "labelStatus").Text = "Status";
                 Ui.Field<SiTextBox>(form, "siTextBoxFiltro").Text = "can";
             });
-            Ui.WaitFor(() => Ui.Field<Label>(form, "labelStatus").Text == "1 Categorias");
+            Ui.WaitFor(() => Ui.Status(form) == "1 Categorias");
             Ui.WaitFor(() => categorias.Single().Imagem.Width == 64);
             Ui.Run(() => form.Dispose());
         }
@@ -44,7 +44,7 @@ namespace WooManager.Tests
             Ui.Run(() =>
             {
                 var ordens = Ui.Field<ListaOrderViewModel>(form, "model").Ordens;
-                Assert.Equal(ordens.Count + " Pedidos", Ui.Field<Label>(form, "labelStatus").Text);
+                Assert.Equal(ordens.Count + " Pedidos", Ui.Status(form));
                 Assert.Equal("João Souza", ordens.Single(o => o.Id == 502).Name);
                 Assert.Equal("completed", ordens.Single(o => o.Id == 502).Status);
                 form.Dispose();
@@ -61,7 +61,7 @@ namespace WooManager.Tests
                 foreach (Form form in new Form[] { Open<FormListaCategorias>(), Open<FormListaPedidos>() })
                     Ui.Run(() =>
                     {
-                        Assert.Equal("Error: 401 Unauthorized: Consumer secret is invalid.", Ui.Field<Label>(form, "labelStatus").Text);
+                        Assert.Equal("Error: 401 Unauthorized: Consumer secret is invalid.", Ui.Status(form));
                         form.Dispose();
                     });
             }
