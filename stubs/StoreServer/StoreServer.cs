@@ -3,8 +3,9 @@
  * here. A small HTTP server on 127.0.0.1 serving the part of /wp-json/wc/v3 that WooManager uses:
  * products, products/categories, orders and system_status. Records live in memory, starting from
  * seed.json. Like the real store, it copies each new image src into its own media folder (served
- * at /media/) and fails the save when the src cannot be fetched. It also serves the folder that
- * the FTP server writes into, at the URL path given as --ftp-path.
+ * at /media/) and fails the save when the src cannot be fetched. A new record starts from the
+ * store's defaults for the fields that WooManager uses, with what was sent merged over them. It
+ * also serves the folder that the FTP server writes into, at the URL path given as --ftp-path.
  *
  * Usage: StoreServer.exe [--port 8089] [--key ck_woomanager] [--secret cs_woomanager]
  *                        [--ftp-dir DIR] [--ftp-path /uploads] [--media DIR]
@@ -30,6 +31,20 @@ namespace StoreServer
         private readonly string mediaDir;
         private readonly HttpClient http = new HttpClient();
         private int nextImageId = 1000;
+
+        // What the store gives a new record for each field that WooManager uses and that was not sent.
+        private static readonly Dictionary<string, JObject> defaults = new Dictionary<string, JObject>
+        {
+            ["products"] = new JObject
+            {
+                ["type"] = "simple", ["status"] = "publish", ["featured"] = false, ["catalog_visibility"] = "visible",
+                ["tax_status"] = "taxable", ["manage_stock"] = false, ["stock_status"] = "instock", ["backorders"] = "no",
+                ["sold_individually"] = false, ["reviews_allowed"] = true,
+                ["categories"] = new JArray(), ["tags"] = new JArray(), ["images"] = new JArray(),
+            },
+            ["products/categories"] = new JObject { ["parent"] = 0, ["image"] = null },
+            ["orders"] = new JObject { ["status"] = "pending", ["meta_data"] = new JArray() },
+        };
 
         public Store(Dictionary<string, string> settings)
         {
@@ -165,6 +180,7 @@ namespace StoreServer
                 if (request.HttpMethod == "POST" && !hasId)
                 {
                     record = new JObject { ["id"] = list.Select(x => (int)x["id"]).DefaultIfEmpty(0).Max() + 1 };
+                    record.Merge(defaults[name]);
                     list.Add(record);
                 }
                 else if (request.HttpMethod == "PUT" && hasId)

@@ -192,7 +192,7 @@ namespace WooManager.Tests
         private static Color SiThemeColor(string name) => (Color)typeof(QuameRa.Forms.Base.Theme.SiTheme).GetProperty(name).GetValue(QuameRa.Forms.Base.Theme.SiTheme.TemaAtual);
 
         [Fact]
-        public void NewProductGetsAnIdAndResizedImage()
+        public void NewProductGetsAnIdAndResizedImageAndIsListed()
         {
             LocalConfig.Instancia.RedimensionarNovasImagens = true;
             LocalConfig.Instancia.ImgLargura = 20;
@@ -205,6 +205,8 @@ namespace WooManager.Tests
                     Ui.Click(Ui.Field<SiButton>(form, "siButtonLimpar"));
                     Ui.Field<SiTextBox>(form, "campoName").Text = "Produto Novo";
                     Ui.Field<SiTextBox>(form, "campoPreco").Text = "12,00";
+                    var categorias = Ui.Field<CheckedListBox>(form, "checkedListBoxCategorias");
+                    categorias.SetItemChecked(categorias.Items.IndexOf("Canecas"), true);
                     Ui.Field<SiComboBox>(form, "siComboBoxTipoProduto").SelectedItem = "variable";
                     Assert.Contains(Ui.Field<TabPage>(form, "tabPageVariacoes"), Ui.Field<TabControl>(form, "tabControl1").TabPages.Cast<TabPage>());
                     Ui.Field<SiComboBox>(form, "siComboBoxTipoProduto").SelectedItem = "simple";
@@ -219,6 +221,13 @@ namespace WooManager.Tests
                 string file = Path.Combine(Store.Data, "media", Path.GetFileName(new Uri(salvo.images.Single().src).AbsolutePath));
                 using (var image = Image.FromFile(file))
                     Assert.Equal(new Size(20, 10), image.Size);
+
+                // The editor sends no tags nor status: the list reads the store's defaults for them.
+                WooCommerceService.LimparCacheProdutos();
+                var lista = new ListaProdutosViewModel { filterName = false, filterId = true, Filter = id.ToString() };
+                lista.SelectProdutos().Wait();
+                var listado = lista.Produtos.Single();
+                Assert.Equal(("Produto Novo", 12m, "publish", "Canecas"), (listado.Name, listado.Price, listado.Status, listado.Categories));
 
                 // Mono 6.8 cannot open the file afterwards (see README): only the written file is checked.
                 Ui.Run(() => Assert.ThrowsAny<Exception>(() => typeof(FormCadastroProduto).GetMethod("labelStatus_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
