@@ -4,8 +4,9 @@
  * products, products/categories, orders and system_status. Records live in memory, starting from
  * seed.json. Like the real store, it copies each new image src into its own media folder (served
  * at /media/) and fails the save when the src cannot be fetched. A new record starts from the
- * store's defaults for the fields that WooManager uses, with what was sent merged over them. It
- * also serves the folder that the FTP server writes into, at the URL path given as --ftp-path.
+ * store's defaults for the fields that WooManager uses, with what was sent merged over them. A
+ * product's price is its sale_price when one is set, else its regular_price. It also serves the
+ * folder that the FTP server writes into, at the URL path given as --ftp-path.
  *
  * Usage: StoreServer.exe [--port 8089] [--key ck_woomanager] [--secret cs_woomanager]
  *                        [--ftp-dir DIR] [--ftp-path /uploads] [--media DIR]
@@ -193,7 +194,7 @@ namespace StoreServer
                 record["date_modified"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
                 if (name == "products")
                 {
-                    record["price"] = record["regular_price"] ?? "";
+                    record["price"] = string.IsNullOrEmpty((string)record["sale_price"]) ? record["regular_price"] ?? "" : record["sale_price"];
                     foreach (JObject line in record["categories"] ?? new JArray())
                         line["name"] = Find(records["products/categories"], (int)line["id"])["name"];
                 }

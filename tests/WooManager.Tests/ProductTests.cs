@@ -179,14 +179,38 @@ namespace WooManager.Tests
             Assert.Matches("<(em|i)>Caneca</(em|i)>", salvo.description);
             Assert.Matches("<(strong|b)>porcelana</(strong|b)>", salvo.description);
 
+            // With the products cached, the product is ready before the categories: they are checked all the same.
             WooCommerceService.LimparCache();
+            await Store.Service().GetAllProducts();
             form = OpenEditor(101);
             Ui.Run(() =>
             {
                 Assert.Equal(2, Ui.Field<FlowLayoutPanel>(form, "flowLayoutPanelImagens").Controls.Count);
                 Assert.Equal("R$ 31,50", Ui.Field<SiTextBox>(form, "campoPreco").Text);
+                Assert.Equal(new[] { "Canecas", "Roupas" }, Ui.Field<CheckedListBox>(form, "checkedListBoxCategorias").CheckedItems.Cast<string>());
                 form.Dispose();
             });
+        }
+
+        [Fact]
+        public async Task AProductOnSaleKeepsItsRegularPrice()
+        {
+            var api = new WooCommerceNET.RestAPI(Store.Url + "/wp-json/wc/v3", "ck_woomanager", "cs_woomanager");
+            await api.SendRestful(System.Net.Http.HttpMethod.Put, "products/103", null, new { sale_price = "30.00" });
+            try
+            {
+                var form = OpenEditor(103);
+                Assert.Equal("R$ 35,00", Ui.Run(() => Ui.Field<SiTextBox>(form, "campoPreco").Text));
+                Gravar(form, "Product successfully updated");
+                Ui.Run(() => form.Dispose());
+                var salvo = await Store.Service().WooApi.Product.Get(103);
+                Assert.Equal((35m, 30m), (salvo.regular_price, salvo.price));
+            }
+            finally
+            {
+                await api.SendRestful(System.Net.Http.HttpMethod.Put, "products/103", null, new { sale_price = "" });
+                WooCommerceService.LimparCache();
+            }
         }
 
         private static Color SiThemeColor(string name) => (Color)typeof(QuameRa.Forms.Base.Theme.SiTheme).GetProperty(name).GetValue(QuameRa.Forms.Base.Theme.SiTheme.TemaAtual);

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Security;
 using System.Threading.Tasks;
 using WooCommerceNET.WooCommerce.v3;
 using WooManager.Service;
@@ -49,6 +51,22 @@ namespace WooManager.Tests
             WooCommerceService.LimparCache();
             Assert.Equal("completed", (await woo.GetAllOrders()).Single(o => o.id == pedido.id).status);
             Assert.StartsWith(Store.Url + "/media/", (await woo.GetAllCategories()).Single(c => c.id == category.id).image.src);
+        }
+
+        [Fact]
+        public void IgnoringSslTrustsTheStoresHostOnly()
+        {
+            new WooCommerceService("https://127.0.0.1:" + Store.Port, "ck_woomanager", "cs_woomanager", true, true);
+            try
+            {
+                var callback = ServicePointManager.ServerCertificateValidationCallback;
+                Assert.True(callback(WebRequest.Create("https://127.0.0.1:" + Store.Port + "/wp-json/wc/v3/products"), null, null, SslPolicyErrors.RemoteCertificateChainErrors));
+                Assert.False(callback(WebRequest.Create("https://example.org/"), null, null, SslPolicyErrors.RemoteCertificateChainErrors));
+            }
+            finally
+            {
+                ServicePointManager.ServerCertificateValidationCallback = null;
+            }
         }
 
         [Fact]

@@ -30,10 +30,11 @@ namespace WooManager.Tests
                 Assert.Equal("Roupas", categorias.Single(c => c.Name == "Camisetas").Ascendente);
                 Assert.Equal(categorias.Count, Ui.Field<SiDataGridView>(form, "siDataGridView1").Rows.Count);
                 Ui.Field<Label>(form, "labelStatus").Text = "Status";
-                Ui.Field<SiTextBox>(form, "siTextBoxFiltro").Text = "can";
+                Ui.Field<SiTextBox>(form, "siTextBoxFiltro").Text = "cam";
             });
             Ui.WaitFor(() => Ui.Status(form) == "1 Categorias");
             Ui.WaitFor(() => categorias.Single().Imagem.Width == 64);
+            Assert.Equal("Roupas", categorias.Single().Ascendente);
             Ui.Run(() => form.Dispose());
         }
 

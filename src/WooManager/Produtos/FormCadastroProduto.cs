@@ -90,7 +90,7 @@ namespace WooManager.Produtos
             campoHabAvaliacoes.Checked = produto.reviews_allowed.HasValue ? produto.reviews_allowed.Value : false;
             campoEmDestaque.Checked = produto.featured.HasValue ? produto.featured.Value : false;
             campoSaldoEmEstoque.Value = produto.stock_quantity.HasValue ? produto.stock_quantity.Value : 0;
-            campoPreco.Text = produto.price.HasValue ? produto.price.Value.ToString("C2") : "";
+            campoPreco.Text = produto.regular_price.HasValue ? produto.regular_price.Value.ToString("C2") : "";
             siComboBoxTax.SelectedItem = produto.tax_status;
             siComboBoxBackOrder.SelectedItem = produto.backorders;
             siComboBoxStatusEstoque.SelectedItem = produto.stock_status;

@@ -30,10 +30,11 @@ namespace WooManager.Service
                 api = new RestAPI(siteUrl, key, secret, authHeader);
 
                 wc = new WCObject(api);
-                if (ignoreSSL)
+                if (ignoreSSL && Uri.TryCreate(siteUrl, UriKind.Absolute, out Uri site))
                 {
-                    System.Net.ServicePointManager.ServerCertificateValidationCallback +=
-                    (sender, cert, chain, sslPolicyErrors) => true;
+                    // Certificate errors are ignored for the store's host only; every other host is still checked.
+                    System.Net.ServicePointManager.ServerCertificateValidationCallback =
+                    (sender, cert, chain, sslPolicyErrors) => sslPolicyErrors == System.Net.Security.SslPolicyErrors.None || (sender as System.Net.WebRequest)?.RequestUri.Host == site.Host;
                 }
             }
         }
@@ -108,7 +109,7 @@ namespace WooManager.Service
                 var result = await wc.Category.Update(category.id.Value, category);
 
             }
-            if (CacheCategorias.Lista != null && CacheCategorias.Lista.Any(x => x.id == category.id))
+            if (CacheCategorias.Lista != null)
             {
                 CacheCategorias.Lista.Remove(CacheCategorias.Lista.Where(x => x.id == category.id).FirstOrDefault());
                 CacheCategorias.Lista.Add(category);
@@ -173,7 +174,7 @@ namespace WooManager.Service
                 var result = await wc.Order.Update(pedido.id.Value, pedido);
             }
 
-            if (CacheOrders.Lista != null && CacheOrders.Lista.Any(x => x.id == pedido.id))
+            if (CacheOrders.Lista != null)
             {
                 CacheOrders.Lista.Remove(CacheOrders.Lista.Where(x => x.id == pedido.id).FirstOrDefault());
                 CacheOrders.Lista.Add(pedido);
@@ -314,7 +315,7 @@ namespace WooManager.Service
 				var result = await wc.Product.Update(produto.id.Value, produto);
                 AddLog("Produto atualizado com sucesso");
             }
-            if (CacheProdutos.Lista != null && CacheProdutos.Lista.Any(x => x.id == produto.id))
+            if (CacheProdutos.Lista != null)
             {
                 CacheProdutos.Lista.Remove(CacheProdutos.Lista.Where(x => x.id == produto.id).FirstOrDefault());
                 CacheProdutos.Lista.Add(produto);

@@ -31,8 +31,10 @@ namespace WooManager.ViewModel
 
         public async Task SelectProdutos()
         {
+            Categorias.ForEach(c => c.Imagem?.Dispose());
             Categorias.Clear();
-            List<ProductCategory> retornoAux = await woo.GetAllCategories();
+            List<ProductCategory> todas = await woo.GetAllCategories();
+            List<ProductCategory> retornoAux = todas;
 
             if (!string.IsNullOrWhiteSpace(Filter))
                 retornoAux = retornoAux.Where((x) => x.name.ToLower().Contains(Filter.ToLower())).ToList();
@@ -48,7 +50,7 @@ namespace WooManager.ViewModel
                 if (p.parent.HasValue && p.parent > 0)
                 {
                     categoria.Parent = p.parent;
-                    categoria.Ascendente = retornoAux.Where(x => x.id == p.parent).FirstOrDefault()?.name ?? "";
+                    categoria.Ascendente = todas.Where(x => x.id == p.parent).FirstOrDefault()?.name ?? "";
                 }
 
                 categoria.GetImage();

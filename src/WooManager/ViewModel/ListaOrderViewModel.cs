@@ -25,7 +25,7 @@ namespace WooManager.ViewModel
 
         public DateTime DataCache
         {
-            get { return WooCommerceService.CacheCategorias.Data; }
+            get { return WooCommerceService.CacheOrders.Data; }
         }
 
         public async Task SelectOrders()

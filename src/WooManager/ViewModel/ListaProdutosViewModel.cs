@@ -41,7 +41,7 @@ namespace WooManager.ViewModel
                 selecionandoProdutos = true;
 
                 List<Product> retornoAux = await woo.GetProducts(filterId, filterSKU, Filter, Page, FiltroStatus);
-                this.Produtos.Clear();
+                this.Dispose();
 
                 int i = 0;
                 foreach (var p in retornoAux)

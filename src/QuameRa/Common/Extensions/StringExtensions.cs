@@ -47,7 +47,7 @@ namespace QuameRa.Common.Extensions
 				return input;
 
 			Match startUnderscores = Regex.Match(input, @"^_+");
-			return startUnderscores + Regex.Replace(input, @"([a-z0-9])([A-Z])", "$1_$2").ToLower();
+			return startUnderscores + Regex.Replace(input.TrimStart('_'), @"([a-z0-9])([A-Z])", "$1_$2").ToLower();
 		}
 
 		public static bool IsEmail(this string s)
@@ -215,7 +215,8 @@ namespace QuameRa.Common.Extensions
 				else
 					valor = RemoverLetrasePontos(valor);
 
-				return decimal.Parse(valor);
+				// The text now has a comma as decimal separator, whatever the user's culture.
+				return decimal.Parse(valor, CultureInfo.GetCultureInfo("pt-BR"));
 			}
 			catch
 			{
