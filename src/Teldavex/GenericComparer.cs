@@ -19,7 +19,7 @@ namespace Teldavex
 			this.Type = type;
 		}
 
-		protected virtual object GetValue (object o)
+		protected internal virtual object GetValue (object o)
 		{
 			return o;
 		}

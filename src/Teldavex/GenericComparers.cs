@@ -29,11 +29,17 @@ namespace Teldavex
 
 		public int GetHashCode (object obj)
 		{
-			// Null hashes to 0.
+			// Null hashes to 0. Otherwise the hash is built from what each comparer compares, so
+			// objects that Equals finds equal hash alike; text is hashed as Compare compares it.
 			if (obj == null)
 				return 0;
-			else
-				return obj.GetHashCode ();
+			int hash = 0;
+			foreach (GenericComparer cmp in this)
+			{
+				object v = cmp.GetValue (obj);
+				hash = hash * 31 + (v == null ? 0 : v is IComparable && !(v is string) ? v.GetHashCode () : StringComparer.CurrentCulture.GetHashCode (v.ToString ()));
+			}
+			return hash;
 		}
 
 		public IGenericComparer ThenBy (GenericComparer cmp)

@@ -22,6 +22,6 @@ namespace Teldavex {
 			this.Descending = Descending;
 		}
 
-		protected override object GetValue (object o) => Prop.GetValue (o);
+		protected internal override object GetValue (object o) => Prop.GetValue (o);
 	}
 }

@@ -44,10 +44,10 @@ namespace Teldavex
 
 		public static bool GetIsWritable(this MemberInfo mi)
 		{
-			// Read-only fields report false; any member that is not a field is taken as a property
-			// and answers with CanWrite.
+			// Read-only and constant fields report false; any member that is not a field is taken as
+			// a property and answers with CanWrite.
 			if (mi is FieldInfo)
-				return !((FieldInfo)mi).IsInitOnly;
+				return !((FieldInfo)mi).IsInitOnly && !((FieldInfo)mi).IsLiteral;
 			else
 				return ((PropertyInfo)mi).CanWrite;
 		}

@@ -33,6 +33,9 @@ namespace WooManager.Tests
             Assert.Equal(new[] { "/9", "a/3", "b/2", "b/1" }, sorted.Select(i => i.Name + "/" + i.Size));
             Assert.True(both.Equals(new Item("b", 2), new Item("b", 2)));
             Assert.False(both.Equals(new Item("b", 2), new Item("b", 1)));
+            var table = new System.Collections.Hashtable((System.Collections.IEqualityComparer)both) { [new Item("b", 2)] = 1 };
+            table[new Item("b", 2)] = 2;
+            Assert.Equal(2, Assert.Single(table.Values.Cast<int>()));
 
             Array.Sort(sorted, new PropertyDescriptorComparer(props["Size"]));
             Assert.Equal(new[] { 9, 3, 2, 1 }, sorted.Select(i => i.Size));
