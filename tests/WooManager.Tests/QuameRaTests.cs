@@ -26,7 +26,7 @@ namespace WooManager.Tests
         private static void Call(object o, string method, params object[] args) =>
             o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
 
-        /// <summary>Answers every message box that opens while it runs, keeping their texts.</summary>
+        /// <summary>Answers every message box that opens while it runs with its default button, keeping their texts.</summary>
         private sealed class MessageBoxes : IDisposable
         {
             public readonly List<string> Texts = new List<string>();
@@ -40,8 +40,13 @@ namespace WooManager.Tests
                         if (f.GetType().Name.Contains("MessageBox"))
                         {
                             Texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + f.Text);
-                            f.DialogResult = DialogResult.OK;
-                            f.Close();
+                            if (f.ActiveControl is IButtonControl focado)
+                                focado.PerformClick();
+                            else
+                            {
+                                f.DialogResult = DialogResult.OK;
+                                f.Close();
+                            }
                         }
                         else if (other != null)
                             try { other(f); } catch { f.Close(); throw; }
@@ -64,7 +69,8 @@ namespace WooManager.Tests
                     var mask = new SiMaskedTextBox { Location = new Point(10, 140) };
                     var data = new SiDateTimePicker { Location = new Point(10, 190) };
                     var combo = new SiComboBox { Location = new Point(10, 240) };
-                    form.Controls.AddRange(new Control[] { nome, qtd, mask, data, combo, new SiCheckBox(), new SiRadioButton(), new SiDataGridView() });
+                    var grade = new SiDataGridView();
+                    form.Controls.AddRange(new Control[] { nome, qtd, mask, data, combo, new SiCheckBox(), new SiRadioButton(), grade });
                     form.Show();
                     Application.DoEvents();
                     nome.Refresh();
@@ -93,6 +99,10 @@ namespace WooManager.Tests
                     data.SetBackGroundColor();
                     Assert.Equal(theme.WarningCreamColor, data.BackColor);
                     Assert.Equal(nome.Name, nome.Description);
+                    grade.Columns.Add("nome", "Nome");
+                    Assert.Equal("", grade.SValue);
+                    grade.Rows.Add("Ana");
+                    Assert.Equal("1", grade.SValue);
 
                     var digito = new KeyPressEventArgs('5');
                     Raise(nome, "OnKeyPress", digito);
@@ -148,6 +158,7 @@ namespace WooManager.Tests
                     Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FormShadow);
 
                     Assert.Equal(DialogResult.OK, FormShadow.ShowMessageBox(null, "Título", "Mensagem"));
+                    Assert.Equal(DialogResult.No, FormShadow.ShowMessageBox(null, "Pergunta", "Continuar?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2));
                     Assert.Contains(boxes.Texts, t => t.Contains("Título"));
                     Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FormShadow);
                 }
@@ -165,13 +176,13 @@ namespace WooManager.Tests
                     var b = new Button { Text = "b", Top = 40 };
                     parent.Controls.AddRange(new Control[] { a, b });
                     parent.Show();
-                    var hints = new FormHints(parent, 0.5, new List<SiDicaItem> { new SiDicaItem { Title = "A", Mensagem = "primeira", Control = a }, new SiDicaItem { Title = "B", Mensagem = "segunda", Control = b } });
+                    var hints = new FormHints(parent, 0.5, new List<SiDicaItem> { new SiDicaItem { Title = "A", Mensagem = "primeira", Control = a }, new SiDicaItem { Title = "Sem controle" }, new SiDicaItem { Title = "B", Mensagem = "segunda", Control = b } });
                     hints.Show();
                     int Index() => (int)typeof(FormHints).GetField("HintIndex", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(hints);
                     while (Index() < 0) Application.DoEvents();
                     Assert.Equal(0, Index());
                     Raise(hints, "OnKeyDown", new KeyEventArgs(Keys.Right));
-                    Assert.Equal(1, Index());
+                    Assert.Equal(2, Index());
                     Raise(hints, "OnKeyDown", new KeyEventArgs(Keys.Left));
                     Raise(hints, "OnKeyDown", new KeyEventArgs(Keys.Left));
                     Assert.Equal(0, Index());
@@ -184,7 +195,7 @@ namespace WooManager.Tests
         [Fact]
         public void SiFileInputLoadsFromFileUrlAndDropSavesAndClears()
         {
-            string file = Path.Combine(Store.Data, "nota.txt");
+            string file = Path.Combine(Store.Data, "nota-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(file, "conteúdo");
             var input = Ui.Run(() =>
             {
@@ -193,16 +204,27 @@ namespace WooManager.Tests
                 form.Controls.Add(f);
                 form.Show();
                 f.CarregarArquivo(file);
-                Assert.Equal("nota.txt", f.Info.Name);
+                Assert.Equal(Path.GetFileName(file), f.Info.Name);
                 Assert.Equal(File.ReadAllBytes(file), f.FileData);
                 f.LimparArquivo();
                 Assert.Null(f.FileData);
 
                 var drop = new DataObject(DataFormats.FileDrop, new[] { file });
                 Raise(f, "OnDragDrop", new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-                Assert.Equal("nota.txt", f.Info.Name);
+                Assert.Equal(Path.GetFileName(file), f.Info.Name);
                 return f;
             });
+
+            // Opening writes a copy for the desktop's program (which Mono cannot start, see README): a file of
+            // the same name in the application data stays as it was.
+            string outro = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Path.GetFileName(file));
+            File.WriteAllText(outro, "outro");
+            var aberto = Ui.Run(() => new MessageBoxes());
+            Ui.Run(() => Call(input, "siButtonAbrir_Click", null, EventArgs.Empty));
+            Ui.WaitFor(() => aberto.Texts.Any() && !Ui.Field<Control>(input, "panelCancelEdit").Visible);
+            Ui.Run(() => aberto.Dispose());
+            Assert.Equal("outro", File.ReadAllText(outro));
+            File.Delete(outro);
             Ui.Run(() =>
             {
                 using (new MessageBoxes(f =>
@@ -407,6 +429,10 @@ namespace WooManager.Tests
 
             Assert.Equal(1234.56m, "R$ 1.234,56".ToDecimal());
             Assert.Equal(-2.5m, "-2.5".ToDecimal());
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try { Assert.Equal(1234.5m, 1234.5m.ToString("C2").ToDecimal()); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = cultura; }
             Assert.True("maria@loja.com.br".IsEmail());
             Assert.False("maria@loja".IsEmail());
             Assert.Equal(Color.FromArgb(255, 0, 115, 170), "#0073AA".ToColor());

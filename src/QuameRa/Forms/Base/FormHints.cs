@@ -81,8 +81,8 @@ namespace QuameRa.Forms.Base
 				}
 
 				HintIndex--;
-				//se a dica não estiver visivel, pular para a anterior
-				while (Lista[HintIndex].Control.Visible == false && HintIndex > 0)
+				//se a dica não tiver controle ou não estiver visivel, pular para a anterior
+				while (Lista[HintIndex].Control?.Visible != true && HintIndex > 0)
 				{
 					HintIndex--;
 				}
@@ -118,8 +118,11 @@ namespace QuameRa.Forms.Base
 					{
 						Invalidate();
 						if(toolTip1 != null)
+						{
 							toolTip1.RemoveAll();
-						toolTip1 = new ToolTip();
+							toolTip1.Dispose();
+						}
+						toolTip1 = new ToolTip(components);
 						if (PainelTransparente == null)
 							PainelTransparente = new Panel();
 
@@ -140,14 +143,18 @@ namespace QuameRa.Forms.Base
 						PainelTransparente.BackColor = Color.Magenta;
 						PainelTransparente.Location = novoPonto;
 						PainelTransparente.Parent = this;
+						//pinta o que o Invalidate e o painel deixaram pendente, para não apagar o foco desenhado a seguir
+						Update();
 						//mostrando o foco no elemento
 						using (Graphics g = CreateGraphics())
 						{
 							int lineWidth = 5;
 							var pponto = new Point(novoPonto.X - lineWidth, novoPonto.Y - lineWidth);
-							var pen = new Pen(Color.Blue);
-							pen.Width = lineWidth * 2;
-							g.DrawRectangle(pen, pponto.X, pponto.Y, PainelTransparente.Width + (lineWidth * 2), PainelTransparente.Height + (lineWidth * 2));
+							using (var pen = new Pen(Color.Blue))
+							{
+								pen.Width = lineWidth * 2;
+								g.DrawRectangle(pen, pponto.X, pponto.Y, PainelTransparente.Width + (lineWidth * 2), PainelTransparente.Height + (lineWidth * 2));
+							}
 						}
 						if (Assistente != null)
 						{

@@ -85,7 +85,8 @@ namespace QuameRa.Forms.Base
                 fs.Show();
                 // The message box is owned by a new TopMost form so it appears above the TopMost
                 // overlay; fs.Close runs only after the user answers.
-                dg = MessageBox.Show(new Form() { TopMost = true }, message, title, btns, icon);
+                using (Form dono = new Form() { TopMost = true })
+                    dg = MessageBox.Show(dono, message, title, btns, icon, dbtn);
                 fs.Close();
             }
             return dg;

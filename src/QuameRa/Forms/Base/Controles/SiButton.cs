@@ -28,9 +28,13 @@ namespace QuameRa.Forms.Base.Controles
             {
                 // The ellipse region is rebuilt on each paint, so it follows size changes.
                 // Clearing Rounded later leaves the last region in place.
-                var path = new GraphicsPath();
-                path.AddEllipse(0, 0, ClientSize.Width, ClientSize.Height);
-                this.Region = new Region(path);
+                using (var path = new GraphicsPath())
+                {
+                    path.AddEllipse(0, 0, ClientSize.Width, ClientSize.Height);
+                    var antiga = this.Region;
+                    this.Region = new Region(path);
+                    antiga?.Dispose();
+                }
             }
 
             base.OnPaint(pevent);

@@ -79,9 +79,9 @@ namespace QuameRa.Forms.Base.Controles
 
         /// <summary>
         /// The value is the row count as text, so 3 rows give "3" and no rows give an empty string.
-        /// Rows.Count includes the new-row placeholder when users may add rows.
+        /// The new-row placeholder shown when users may add rows is not counted.
         /// </summary>
-        public string SValue => Rows.Count <= 0 ? "" : Rows.Count.ToString("0");
+        public string SValue => Rows.Count - (NewRowIndex >= 0 ? 1 : 0) <= 0 ? "" : (Rows.Count - (NewRowIndex >= 0 ? 1 : 0)).ToString("0");
 
         [Browsable(true)]
         public bool Obrigatorio

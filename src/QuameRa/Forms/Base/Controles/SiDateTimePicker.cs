@@ -130,15 +130,15 @@ namespace QuameRa.Forms.Base.Controles
                   {
                      LabelCaption.Visible = false;
                      using (Graphics g = Parent.CreateGraphics())
+                     using (StringFormat stringFormat = new StringFormat())
                      {
                         Rectangle r = new Rectangle(Location.X, Location.Y - 12, Width, 12);
                         g.SetClip(r, CombineMode.Replace);
                         g.Clear(SiTheme.TemaAtual.BackgroundColor);
                         Margin = new Padding(Margin.Left, Margin.Top < 25 ? 25 : Margin.Top, Margin.Right, Margin.Bottom);
-                        StringFormat stringFormat = new StringFormat();
                         stringFormat.Alignment = StringAlignment.Near;
                         stringFormat.LineAlignment = StringAlignment.Near;
-                        g.DrawString(Caption, FontCaption, new SolidBrush(SystemColors.ControlText), r, stringFormat);
+                        g.DrawString(Caption, FontCaption, SystemBrushes.ControlText, r, stringFormat);
                      }
                   }
                }

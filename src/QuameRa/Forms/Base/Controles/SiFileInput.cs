@@ -579,10 +579,12 @@ namespace QuameRa.Forms.Base.Controles
 
         private async void siButtonAbrir_Click(object sender, EventArgs e)
         {
-            string appdata = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            //pasta própria, para não sobrescrever nem apagar um arquivo de mesmo nome nos dados do aplicativo
+            string appdata = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Guid.NewGuid().ToString("N"));
             FileInfo fileTemp = new FileInfo(Path.Combine(appdata, Path.GetFileName(Info.Name)));
             try
             {
+                fileTemp.Directory.Create();
                 File.WriteAllBytes(fileTemp.FullName, FileData);
                 ProcessStartInfo paintInfo = new ProcessStartInfo(fileTemp.FullName);
                 processEdit = new Process();
@@ -613,13 +615,16 @@ namespace QuameRa.Forms.Base.Controles
             finally
             {
                 panelCancelEdit.Visible = false;
-                panelButtonsOpen.Visible = true;
+                //o arquivo editado pode ter sido esvaziado ou removido, e o controle limpo ao recarregar
+                panelButtonsOpen.Visible = FileData != null;
                 panelButtonCancelDownload.Visible = false;
-                panelButtonsLoad.Visible = false;
+                panelButtonsLoad.Visible = FileData == null;
                 progressBar1.Visible = false;
+                processEdit?.Dispose();
                 try
                 {
                     fileTemp.Delete();
+                    fileTemp.Directory.Delete();
                 }
                 catch { }
             }

@@ -137,15 +137,18 @@ namespace QuameRa.Forms.Base.Controles
 
                     if (!ContainsFocus && string.IsNullOrEmpty(Text) && !string.IsNullOrEmpty(PlaceHolder))
                     {
-                        Graphics g = CreateGraphics();
-                        StringFormat format = new StringFormat();
-                        format.Alignment = StringAlignment.Near;
-                        format.LineAlignment = StringAlignment.Center;
-                        g.DrawString(PlaceHolder,
-                            Font,
-                            new SolidBrush(Color.FromArgb(70, ForeColor)),
-                            ClientRectangle,
-                            format);
+                        using (Graphics g = CreateGraphics())
+                        using (StringFormat format = new StringFormat())
+                        using (SolidBrush brush = new SolidBrush(Color.FromArgb(70, ForeColor)))
+                        {
+                            format.Alignment = StringAlignment.Near;
+                            format.LineAlignment = StringAlignment.Center;
+                            g.DrawString(PlaceHolder,
+                                Font,
+                                brush,
+                                ClientRectangle,
+                                format);
+                        }
                     }
                     if (!string.IsNullOrEmpty(LabelCaption.Text))
                     {
@@ -175,6 +178,7 @@ namespace QuameRa.Forms.Base.Controles
 
                             //usa o parent para desenhar a legenda
                             using (Graphics graph = Parent.CreateGraphics())
+                            using (StringFormat format = new StringFormat())
                             {
                                 Rectangle rectangle = new Rectangle(Location.X, Location.Y - 12, Width, 12);
                                 graph.SetClip(rectangle, CombineMode.Replace);
@@ -182,13 +186,12 @@ namespace QuameRa.Forms.Base.Controles
 
                                 Margin = new Padding(Margin.Left, (Margin.Top < 25 ? 25 : Margin.Top), Margin.Right, Margin.Bottom);
 
-                                StringFormat format = new StringFormat();
                                 format.Alignment = StringAlignment.Near;
                                 format.LineAlignment = StringAlignment.Near;
 
                                 graph.DrawString(Caption,
                                     FontCaption,
-                                    new SolidBrush(SystemColors.ControlText),
+                                    SystemBrushes.ControlText,
                                     rectangle,
                                  format);
 

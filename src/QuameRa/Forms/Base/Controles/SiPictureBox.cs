@@ -122,9 +122,13 @@ namespace QuameRa.Forms.Base.Controles
             {
                 panelBotoes.Visible = buttonDel.Visible = labelCaption.Visible = false;
                 //define o modo borda = arredondado
-                GraphicsPath postagem = new GraphicsPath();
-                postagem.AddEllipse(0, 0, ClientSize.Width, ClientSize.Height);
-                Region = new Region(postagem);
+                using (GraphicsPath postagem = new GraphicsPath())
+                {
+                    postagem.AddEllipse(0, 0, ClientSize.Width, ClientSize.Height);
+                    var antiga = Region;
+                    Region = new Region(postagem);
+                    antiga?.Dispose();
+                }
             }
 
             base.OnPaint(pevent);
@@ -202,10 +206,14 @@ namespace QuameRa.Forms.Base.Controles
                     Bitmap bmp = null;
                     try
                     {
-                        var ptr = new IntPtr((long)gch.AddrOfPinnedObject() + 40);
-                        bmp = new Bitmap(width, height, width * 4, PixelFormat.Format32bppArgb, ptr);
+                        //os pixels vêm depois do cabeçalho, e das três máscaras de cor quando um cabeçalho de 40 bytes indica BI_BITFIELDS (3)
+                        int headerSize = BitConverter.ToInt32(dib, 0);
+                        var ptr = new IntPtr((long)gch.AddrOfPinnedObject() + headerSize + (headerSize == 40 && BitConverter.ToInt32(dib, 16) == 3 ? 12 : 0));
+                        bmp = new Bitmap(width, Math.Abs(height), width * 4, PixelFormat.Format32bppArgb, ptr);
                         var orienteImagem = new Bitmap(bmp);
-                        orienteImagem.RotateFlip(RotateFlipType.Rotate180FlipX);
+                        //altura negativa: as linhas já vêm de cima para baixo
+                        if (height > 0)
+                            orienteImagem.RotateFlip(RotateFlipType.Rotate180FlipX);
                         return orienteImagem;
                     }
                     finally
@@ -248,8 +256,11 @@ namespace QuameRa.Forms.Base.Controles
                 //aguarda o processo do editor terminar em thread
                 await Task.Factory.StartNew(() =>
                 {
-                    paint.Start();
-                    paint.WaitForExit();
+                    using (paint)
+                    {
+                        paint.Start();
+                        paint.WaitForExit();
+                    }
                 });
 
                 // pega imagem alterada

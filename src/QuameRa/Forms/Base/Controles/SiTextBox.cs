@@ -184,13 +184,14 @@ namespace QuameRa.Forms.Base.Controles {
                     if (!this.ContainsFocus && string.IsNullOrEmpty(this.Text)
                       && !string.IsNullOrEmpty(this.PlaceHolder)) {
                         //PlaceHolder 
-                        using (Graphics g = this.CreateGraphics()) {
-                            System.Drawing.StringFormat opts = new System.Drawing.StringFormat();
+                        using (Graphics g = this.CreateGraphics())
+                        using (System.Drawing.StringFormat opts = new System.Drawing.StringFormat())
+                        using (SolidBrush brush = new SolidBrush(Color.FromArgb(70, this.ForeColor))) {
                             opts.Alignment = System.Drawing.StringAlignment.Near;
                             opts.LineAlignment = this.Multiline ? System.Drawing.StringAlignment.Near : System.Drawing.StringAlignment.Center;
                             g.DrawString(PlaceHolder,
                                           this.Font,
-                                          new SolidBrush(Color.FromArgb(70, this.ForeColor)),
+                                          brush,
                                           this.ClientRectangle, opts);
 
                         }
@@ -220,7 +221,8 @@ namespace QuameRa.Forms.Base.Controles {
                             LabelCaption.Visible = false;
                             // Paints on the parent, first clearing a 12-pixel strip above the box
                             // with the theme background, then drawing the caption into it.
-                            using (Graphics g = this.Parent.CreateGraphics()) {
+                            using (Graphics g = this.Parent.CreateGraphics())
+                            using (System.Drawing.StringFormat opts = new System.Drawing.StringFormat()) {
                                 Rectangle rect = new Rectangle(this.Location.X, (this.Location.Y - 12), this.Width, 12);
 
                                 g.SetClip(rect, System.Drawing.Drawing2D.CombineMode.Replace);
@@ -228,12 +230,11 @@ namespace QuameRa.Forms.Base.Controles {
                                 // Top margin is raised to at least 25, so 3 becomes 25 while 30
                                 // stays.
                                 this.Margin = new System.Windows.Forms.Padding(this.Margin.Left, (this.Margin.Top < 25 ? 25 : this.Margin.Top), this.Margin.Right, this.Margin.Bottom);
-                                System.Drawing.StringFormat opts = new System.Drawing.StringFormat();
                                 opts.Alignment = System.Drawing.StringAlignment.Near;
                                 opts.LineAlignment = this.Multiline ? StringAlignment.Near : StringAlignment.Center;
                                 g.DrawString(Caption,
                                               this.FontCaption,
-                                              new SolidBrush(SystemColors.ControlText),
+                                              SystemBrushes.ControlText,
                                               rect, opts);
                             }
                         }

@@ -142,8 +142,8 @@ namespace QuameRa.Forms.Base.Extensions
                                     }
                                     else
                                     {
-                                        datetime_picker.Checked = false;
                                         datetime_picker.Value = datetime_picker.MinDate;
+                                        datetime_picker.Checked = false;
                                     }
                                 }
                                 else if (controleEncontrado is RadioButton)
@@ -186,7 +186,7 @@ namespace QuameRa.Forms.Base.Extensions
                                 }
                                 else if (controleEncontrado is TrackBar)
                                 {
-                                    if (valor != null) ((TrackBar)controleEncontrado).Value = int.Parse(valor.ToString());
+                                    if (valor != null) ((TrackBar)controleEncontrado).Value = Math.Min(Math.Max(int.Parse(valor.ToString()), ((TrackBar)controleEncontrado).Minimum), ((TrackBar)controleEncontrado).Maximum);
                                     else ((TrackBar)controleEncontrado).Value = ((TrackBar)controleEncontrado).Minimum;
                                 }
                             }
@@ -307,7 +307,7 @@ namespace QuameRa.Forms.Base.Extensions
                                 else if (pr.PropertyType == typeof(long?)) { if (long.TryParse(valor, out long l)) { pr.SetValue(obj, l, null); } else pr.SetValue(obj, null, null); }
                                 else if (pr.PropertyType.IsEnum)
                                 {
-                                    pr.SetValue(obj, Enum.Parse(pr.PropertyType, valor));
+                                    if (valor != "") pr.SetValue(obj, Enum.Parse(pr.PropertyType, valor));
                                 }
                                 else { pr.SetValue(obj, valor, null); }
                             }

@@ -22,7 +22,7 @@ namespace QuameRa.Forms.Base.Extensions
             byte[] imgBytes = new byte[0];
             // The image is copied into a Bitmap, so any source image can be saved as PNG. ToArray
             // returns the whole buffer whatever the stream position.
-            Bitmap bmp = new Bitmap(img);
+            using (Bitmap bmp = new Bitmap(img))
             using (MemoryStream ms = new MemoryStream())
             {
                 bmp.Save(ms, ImageFormat.Png);

@@ -18,13 +18,15 @@ namespace QuameRa.Forms.Base.Funcoes
 
             using (ManagementObjectSearcher mos = new ManagementObjectSearcher("SELECT * FROM Win32_OperatingSystem"))
             {
-                ManagementObjectCollection managementObj = mos.Get();
-
-                if (managementObj != null)
+                using (ManagementObjectCollection managementObj = mos.Get())
                 {
-                    foreach (ManagementObject managementObject in managementObj)
+                    if (managementObj != null)
                     {
-                        tipo = managementObject["Caption"].ToString() + " - " + managementObject["OSArchitecture"].ToString();
+                        foreach (ManagementObject managementObject in managementObj)
+                        {
+                            using (managementObject)
+                                tipo = managementObject["Caption"].ToString() + " - " + managementObject["OSArchitecture"].ToString();
+                        }
                     }
                 }
 
