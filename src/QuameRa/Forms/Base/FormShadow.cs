@@ -2,7 +2,7 @@
  * Borderless, black, semi-transparent window laid over a parent form or the primary screen to dim
  * it, optionally showing a marquee spinner as a busy sign. The static Show returns the open
  * overlay for the caller to close later. ShowMessageBox opens an overlay only around a message box
- * and disposes of it afterwards. Escape closes the overlay.
+ * and disposes of it, and of the box's owner form, afterwards. Escape closes the overlay.
  */
 using System;
 using System.Drawing;
