@@ -122,8 +122,8 @@ namespace WooManager.Produtos
             {
                 for (int i = 0; i < checkedListBoxCategorias.Items.Count; i++)
                 {
-                    var itemText = categorias[i];
-                    checkedListBoxCategorias.SetItemCheckState(i, produto.categories.Any(x => x.id == itemText.id) ? CheckState.Checked : CheckState.Unchecked);
+                    var categoria = categorias[i];
+                    checkedListBoxCategorias.SetItemCheckState(i, produto.categories.Any(x => x.id == categoria.id) ? CheckState.Checked : CheckState.Unchecked);
                 }
             }
             else
@@ -174,12 +174,12 @@ namespace WooManager.Produtos
                     {
                         if (checkedListBoxCategorias.GetItemChecked(i))
                         {
-                            var itemText = categorias[i];
+                            var categoria = categorias[i];
                             produto.categories.Add(new ProductCategoryLine()
                             {
-                                id = itemText.id,
-                                name = itemText.name,
-                                slug = itemText.slug
+                                id = categoria.id,
+                                name = categoria.name,
+                                slug = categoria.slug
                             });
                         }
                     }

@@ -135,7 +135,7 @@ namespace WooManager.Service
             {
                 List<Order> listaOrdens = new List<Order>();
                 int pagina = 1;
-                List<Order> catAux = new List<Order>();
+                List<Order> pedidosAux = new List<Order>();
                 do
                 {
                     Dictionary<string, string> param = new Dictionary<string, string>
@@ -144,10 +144,10 @@ namespace WooManager.Service
                         { "page", pagina.ToString("0") },
                     };
                     AddLog("Recebendo pedidos página " + pagina);
-                    catAux = await wc.Order.GetAll(param);
-                    listaOrdens.AddRange(catAux);
+                    pedidosAux = await wc.Order.GetAll(param);
+                    listaOrdens.AddRange(pedidosAux);
                     pagina++;
-                } while (catAux.Count >= QuameRa.Forms.Base.Local.LocalConfig.Instancia.RegistrosPorPagina);
+                } while (pedidosAux.Count >= QuameRa.Forms.Base.Local.LocalConfig.Instancia.RegistrosPorPagina);
 
                 CacheOrders.Data = DateTime.Now;
                 CacheOrders.Lista = listaOrdens;

@@ -29,7 +29,7 @@ namespace WooManager.ViewModel
             get { return WooCommerceService.CacheCategorias.Data; }
         }
 
-        public async Task SelectProdutos()
+        public async Task SelectCategorias()
         {
             Categorias.ForEach(c => c.Imagem?.Dispose());
             Categorias.Clear();

@@ -42,7 +42,7 @@ namespace WooManager.Views
             {
                 circularProgressBar1.Visible = true;
                 model.Filter = siTextBoxFiltro.Text;
-                await model.SelectProdutos();
+                await model.SelectCategorias();
                 bindingSource1.ResetBindings(false);
 
                 labelStatus.Text = model.Categorias.Count + " Categorias";

@@ -78,12 +78,12 @@ namespace QuameRa.Forms.Base
 		{
 			FClosing = true;
 
-			var tap = TabPageMae?.Parent as TabControl;
-			if(tap != null)
+			var tabControl = TabPageMae?.Parent as TabControl;
+			if(tabControl != null)
             {
-				if (tap.TabPages.Contains(TabPageMae))
+				if (tabControl.TabPages.Contains(TabPageMae))
 				{
-					tap.TabPages.Remove(TabPageMae);
+					tabControl.TabPages.Remove(TabPageMae);
 					TabPageMae.Dispose();
 				}
 			}

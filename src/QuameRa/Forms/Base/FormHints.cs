@@ -53,7 +53,7 @@ namespace QuameRa.Forms.Base
 
 			Location = FormPai.PointToScreen(Point.Empty);
 			KeyPreview = true;
-			KeyDown += FormHighlightControl_KeyDown;
+			KeyDown += FormHints_KeyDown;
 		}
 
 		public FormHints(Form _parent, double _opacity, List<SiDicaItem> _lista, Image _assistente) : this(_parent, _opacity, _lista)
@@ -61,7 +61,7 @@ namespace QuameRa.Forms.Base
 			Assistente = _assistente;
 		}
 
-		void FormHighlightControl_KeyDown(object sender, KeyEventArgs e)
+		void FormHints_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (e.KeyData == Keys.Escape)
 			{
@@ -252,7 +252,7 @@ namespace QuameRa.Forms.Base
 			MostrarDica(++HintIndex);
 		}
 
-		private void FormHighlightControl_MouseClick(object sender, MouseEventArgs e)
+		private void FormHints_MouseClick(object sender, MouseEventArgs e)
 		{
 			MostrarDica(++HintIndex);
 		}

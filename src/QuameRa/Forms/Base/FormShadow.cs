@@ -36,7 +36,7 @@ namespace QuameRa.Forms.Base
             ShowInTaskbar = false;
             CheckSize();
             KeyPreview = true;
-            this.KeyDown += new KeyEventHandler(FormHighlightControl_KeyDown);
+            this.KeyDown += new KeyEventHandler(FormShadow_KeyDown);
 
             circularProgressBar1.Visible = progressBar;
 
@@ -92,7 +92,7 @@ namespace QuameRa.Forms.Base
             return dg;
         }
 
-        void FormHighlightControl_KeyDown(object sender, KeyEventArgs e)
+        void FormShadow_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Escape)
             {

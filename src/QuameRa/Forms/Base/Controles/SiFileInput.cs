@@ -34,7 +34,7 @@ namespace QuameRa.Forms.Base.Controles
         private Label label1;
         private SiButton siButtonCancelEdit;
         private const string DefaultText = "Arraste, procure ou informe uma URL para adicionar um arquivo.";
-        protected CancellationTokenSource tokenCrud;
+        protected CancellationTokenSource tokenEdit;
 
         public bool Obrigatorio { get; set; }
 
@@ -580,8 +580,8 @@ namespace QuameRa.Forms.Base.Controles
         private async void siButtonAbrir_Click(object sender, EventArgs e)
         {
             //pasta própria, para não sobrescrever nem apagar um arquivo de mesmo nome nos dados do aplicativo
-            string appdata = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Guid.NewGuid().ToString("N"));
-            FileInfo fileTemp = new FileInfo(Path.Combine(appdata, Path.GetFileName(Info.Name)));
+            string pastaTemp = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Guid.NewGuid().ToString("N"));
+            FileInfo fileTemp = new FileInfo(Path.Combine(pastaTemp, Path.GetFileName(Info.Name)));
             try
             {
                 fileTemp.Directory.Create();
@@ -591,19 +591,19 @@ namespace QuameRa.Forms.Base.Controles
                 processEdit.StartInfo = paintInfo;
                 progressBar1.Visible = true;
                 progressBar1.Style = ProgressBarStyle.Marquee;
-                if (tokenCrud != null && !tokenCrud.IsCancellationRequested)
+                if (tokenEdit != null && !tokenEdit.IsCancellationRequested)
                 {
-                    tokenCrud.Cancel();
+                    tokenEdit.Cancel();
                 }
-                tokenCrud = new CancellationTokenSource();
+                tokenEdit = new CancellationTokenSource();
                 panelButtonsOpen.Visible = false;
                 panelCancelEdit.Visible = true;
                 await Task.Factory.StartNew(() =>
                 {
                     processEdit.Start();
                     processEdit.WaitForExit();
-                }, tokenCrud.Token);
-                if (!tokenCrud.IsCancellationRequested)
+                }, tokenEdit.Token);
+                if (!tokenEdit.IsCancellationRequested)
                     CarregarArquivo(fileTemp.FullName);
 
             }
@@ -647,9 +647,9 @@ namespace QuameRa.Forms.Base.Controles
 
         private void siButtonCancelEdit_Click(object sender, EventArgs e)
         {
-            if (tokenCrud != null)
-                if (!tokenCrud.IsCancellationRequested)
-                    tokenCrud.Cancel();
+            if (tokenEdit != null)
+                if (!tokenEdit.IsCancellationRequested)
+                    tokenEdit.Cancel();
             if (processEdit != null)
                 if (!processEdit.HasExited)
                 {

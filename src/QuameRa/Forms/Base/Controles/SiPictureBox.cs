@@ -122,11 +122,11 @@ namespace QuameRa.Forms.Base.Controles
             {
                 panelBotoes.Visible = buttonDel.Visible = labelCaption.Visible = false;
                 //define o modo borda = arredondado
-                using (GraphicsPath postagem = new GraphicsPath())
+                using (GraphicsPath path = new GraphicsPath())
                 {
-                    postagem.AddEllipse(0, 0, ClientSize.Width, ClientSize.Height);
+                    path.AddEllipse(0, 0, ClientSize.Width, ClientSize.Height);
                     var antiga = Region;
-                    Region = new Region(postagem);
+                    Region = new Region(path);
                     antiga?.Dispose();
                 }
             }

@@ -205,11 +205,11 @@ namespace QuameRa.Forms.Base.Controles {
                         if (useLabelCaption) {
                             // When the label is not the child directly before the box, both are
                             // reordered so the label takes the box's former child index.
-                            int indexStt = this.Parent.Controls.GetChildIndex(this);
+                            int indexAtual = this.Parent.Controls.GetChildIndex(this);
                             int indexLabel = this.Parent.Controls.GetChildIndex(LabelCaption);
-                            if (indexStt != (indexLabel + 1)) {
-                                this.Parent.Controls.SetChildIndex(this, (indexStt + 1));
-                                this.Parent.Controls.SetChildIndex(LabelCaption, (indexStt));
+                            if (indexAtual != (indexLabel + 1)) {
+                                this.Parent.Controls.SetChildIndex(this, (indexAtual + 1));
+                                this.Parent.Controls.SetChildIndex(LabelCaption, (indexAtual));
                             }
                             LabelCaption.Anchor = this.Anchor;
                             LabelCaption.AutoSize = true;
