@@ -195,8 +195,7 @@ namespace WooManager.Produtos
                             if (tag == null)
                             {
                                 //Save the image local and get URL
-                                var guidf = Guid.NewGuid();
-                                var tempImagem = Path.Combine(LocalConfig.dirTempImage.FullName, guidf.ToString() + ".png");
+                                var tempImagem = Path.Combine(LocalConfig.dirTempImage.FullName, Guid.NewGuid().ToString() + ".png");
 
                                 //se for nova imagem, pode redimensionar
                                 if (LocalConfig.Instancia.RedimensionarNovasImagens)

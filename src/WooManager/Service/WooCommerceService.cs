@@ -106,7 +106,7 @@ namespace WooManager.Service
             }
             else
             {
-                var result = await wc.Category.Update(category.id.Value, category);
+                await wc.Category.Update(category.id.Value, category);
 
             }
             if (CacheCategorias.Lista != null)
@@ -171,7 +171,7 @@ namespace WooManager.Service
             }
             else
             {
-                var result = await wc.Order.Update(pedido.id.Value, pedido);
+                await wc.Order.Update(pedido.id.Value, pedido);
             }
 
             if (CacheOrders.Lista != null)
@@ -312,7 +312,7 @@ namespace WooManager.Service
             else
             {
                 AddLog("Atualizando produto " + produto.id);
-				var result = await wc.Product.Update(produto.id.Value, produto);
+				await wc.Product.Update(produto.id.Value, produto);
                 AddLog("Produto atualizado com sucesso");
             }
             if (CacheProdutos.Lista != null)
@@ -360,9 +360,7 @@ namespace WooManager.Service
         public async Task<WooCommerceNETExtension.Service.WooSystemStatus> GetSystemStatus()
         {
             var json = await api.GetRestful("system_status");
-            WooCommerceNETExtension.Service.WooSystemStatus status = Newtonsoft.Json.JsonConvert.DeserializeObject<WooCommerceNETExtension.Service.WooSystemStatus>(json);
-
-            return status;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<WooCommerceNETExtension.Service.WooSystemStatus>(json);
         }
 
         public async Task<bool> UrlValida()

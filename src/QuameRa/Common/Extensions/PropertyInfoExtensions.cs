@@ -26,7 +26,6 @@ namespace QuameRa.Common.Extensions
             }
             else if (expression is MethodCallExpression)
             {
-                MethodCallExpression methodCallExpression = (MethodCallExpression)expression;
                 throw new ArgumentException("is not property");
             }
             else if (expression is UnaryExpression)
@@ -44,7 +43,6 @@ namespace QuameRa.Common.Extensions
         {
             if (unaryExpression.Operand is MethodCallExpression)
             {
-                MethodCallExpression methodExpression = (MethodCallExpression)unaryExpression.Operand;
                 throw new ArgumentException("is not property");
             }
 

@@ -309,8 +309,7 @@ namespace QuameRa.Common.Extensions
 			}
 			catch (Exception ex)
 			{
-				string msg = ex.Message;
-				WooCommerceService.AddLog("Falha ao baixar imagem HTTP " + msg);
+				WooCommerceService.AddLog("Falha ao baixar imagem HTTP " + ex.Message);
 				return null;
 			}
 		}

@@ -200,9 +200,8 @@ namespace QuameRa.Forms.Base
 								PicAssistente.BackgroundImageLayout = ImageLayout.Stretch;
 								PicAssistente.Show();
 							}
-							catch(Exception e)
+							catch
 							{
-								string ds = e.Message;
 							}
 						}
 

@@ -50,7 +50,6 @@ namespace QuameRa.Forms.Base.Controles
       {
          if (e.KeyCode == Keys.Return && TabEnter)
          {
-            String FormName = Tag == null ? "" : Tag.ToString();
             if (e.Control)
             {
                e.SuppressKeyPress = true;

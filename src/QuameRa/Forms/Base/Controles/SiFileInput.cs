@@ -129,7 +129,7 @@ namespace QuameRa.Forms.Base.Controles
             this.labelInfo.Name = "labelInfo";
             this.labelInfo.Size = new System.Drawing.Size(263, 64);
             this.labelInfo.TabIndex = 3;
-            this.labelInfo.Text = global::QuameRa.Forms.Base.Controles.SiFileInput.DefaultText;
+            this.labelInfo.Text = DefaultText;
             this.labelInfo.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // panelButtonsLoad
@@ -461,7 +461,7 @@ namespace QuameRa.Forms.Base.Controles
             Info = new FileProperties();
             FileData = null;
             labelArquivo.Text = "Arquivo";
-            labelInfo.Text = global::QuameRa.Forms.Base.Controles.SiFileInput.DefaultText;
+            labelInfo.Text = DefaultText;
             pictureBoxIcon.Visible = false;
             panelCancelEdit.Visible = false;
             panelButtonsOpen.Visible = false;
@@ -586,9 +586,8 @@ namespace QuameRa.Forms.Base.Controles
             {
                 fileTemp.Directory.Create();
                 File.WriteAllBytes(fileTemp.FullName, FileData);
-                ProcessStartInfo paintInfo = new ProcessStartInfo(fileTemp.FullName);
                 processEdit = new Process();
-                processEdit.StartInfo = paintInfo;
+                processEdit.StartInfo = new ProcessStartInfo(fileTemp.FullName);
                 progressBar1.Visible = true;
                 progressBar1.Style = ProgressBarStyle.Marquee;
                 if (tokenEdit != null && !tokenEdit.IsCancellationRequested)

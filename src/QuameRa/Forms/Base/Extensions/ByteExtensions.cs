@@ -21,15 +21,13 @@ namespace QuameRa.Forms.Base.Extensions
             }
             try
             {
-                Image img;
                 // The stream is left open: the image reads from it for as long as it lives.
                 var memoryStream = new MemoryStream();
                 memoryStream.Write(b, 0, b.Length);
                 // The stream must be rewound after writing, or FromStream would start reading
                 // at the end and fail.
                 memoryStream.Position = 0;
-                img = Image.FromStream(memoryStream);
-                return img;
+                return Image.FromStream(memoryStream);
             }
             catch
             {

@@ -327,15 +327,15 @@ namespace QuameRa.Forms.Base.Extensions
                     else if (controleEncontrado is NumericUpDown)
                     {
                         if (pr.PropertyType == typeof(long)) pr.SetValue(obj, (long)((NumericUpDown)controleEncontrado).Value, null);
-                        else if (pr.PropertyType == typeof(float)) pr.SetValue(obj, (float)(float)((NumericUpDown)controleEncontrado).Value, null);
+                        else if (pr.PropertyType == typeof(float)) pr.SetValue(obj, (float)((NumericUpDown)controleEncontrado).Value, null);
                         else if (pr.PropertyType == typeof(int)) pr.SetValue(obj, (int)((NumericUpDown)controleEncontrado).Value, null);
-                        else if (pr.PropertyType == typeof(double)) pr.SetValue(obj, (double)(double)((NumericUpDown)controleEncontrado).Value, null);
+                        else if (pr.PropertyType == typeof(double)) pr.SetValue(obj, (double)((NumericUpDown)controleEncontrado).Value, null);
                         else if (pr.PropertyType == typeof(decimal)) pr.SetValue(obj, ((NumericUpDown)controleEncontrado).Value, null);
                         else pr.SetValue(obj, ((NumericUpDown)controleEncontrado).Value.ToString(), null);
                     }
                     else if (controleEncontrado is PictureBox)
                     {
-                        if (((PictureBox)controleEncontrado).Image != null) pr.SetValue(obj, ((Image)((PictureBox)controleEncontrado).Image).ToBytes(), null);
+                        if (((PictureBox)controleEncontrado).Image != null) pr.SetValue(obj, ((PictureBox)controleEncontrado).Image.ToBytes(), null);
                         else pr.SetValue(obj, new byte[] { }, null);
                     }
                     else if (controleEncontrado is SiPictureBox)

@@ -58,8 +58,8 @@ namespace QuameRa.Forms.Base.Extensions
             {
                 // Sizes are truncated toward zero. A 250x120 image at 50 gives 125x60, and at 33.3
                 // gives 83x39.
-                int newWidth = (int) ((decimal) img.Width * percentual / 100);
-                int newHeight = (int) ((decimal) img.Height * percentual / 100);
+                int newWidth = (int) (img.Width * percentual / 100);
+                int newHeight = (int) (img.Height * percentual / 100);
                 return img.Resize(newWidth, newHeight, pf);
             }
 

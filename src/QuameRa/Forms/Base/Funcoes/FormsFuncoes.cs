@@ -106,7 +106,7 @@ namespace QuameRa.Forms.Base.Funcoes
                 }
                 else if (cc is System.Windows.Forms.PictureBox)
                 {
-                    ((System.Windows.Forms.PictureBox)cc).Image = (System.Drawing.Image)null;
+                    ((System.Windows.Forms.PictureBox)cc).Image = null;
                 }
                 else if (cc is System.Windows.Forms.MaskedTextBox)
                 {
